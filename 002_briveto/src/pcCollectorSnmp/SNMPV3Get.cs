@@ -1,0 +1,8 @@
+namespace pcCollectorSnmp
+{
+    using SnmpSharpNet;
+
+    public class SNMPV3Get
+    {
+    }
+}
