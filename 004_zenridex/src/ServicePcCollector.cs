@@ -11,7 +11,7 @@ using System.ServiceProcess;
 using System.Threading;
 using System.Timers;
 using Newtonsoft.Json;
-using zenridex.Providers;
+using Providers;
 
 namespace zenridex
 {
@@ -242,7 +242,7 @@ namespace zenridex
                 totalColetado = 0;
                 configuracao = configurador.getConfiguracoes();
                 log.gravarLog("Instanciando coletor SNMP");
-                coletor = new zenridex.Providers.SNMPGet();
+                coletor = new Providers.SNMPGet();
                 log.gravarLog("Instanciando coletor WEB");
                 coletorWeb = new lorrimex_screaping_core.ScrapingProvider(configuracao.timeOutWeb);
                 log.gravarLog("Iniciando ciclo de coleta. Total de endereços : " + configuracao.listaEnderecos.Count.ToString());

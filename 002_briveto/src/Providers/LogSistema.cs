@@ -38,7 +38,7 @@ namespace Providers
         /// </summary>
         public LogSistema(Configuracoes config, string nomeArquivo)
         {
-            this.path = AppDomain.CurrentDomain.BaseDirectory.ToString() + nomeArquivo + ".txt";
+            this.path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, nomeArquivo + ".txt");
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Providers
             {
                 if (this.agente.Equals("lorrimex-app-collector.exe"))
                 {
-                    string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-app-collector.txt";
+                    string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-app-collector.txt");
                     FileInfo file = new FileInfo(path);
 
                     // The size check runs before the write, so the new line starts a fresh file
@@ -89,7 +89,7 @@ namespace Providers
                     // untouched while service logging is off.
                     if (config.logPrinterCollectService)
                     {
-                        string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-service-collector.txt";
+                        string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-service-collector.txt");
                         FileInfo file = new FileInfo(path);
 
                         if (file.Exists)
@@ -131,7 +131,7 @@ namespace Providers
             {
 
 
-                string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-service-controller.txt";
+                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-service-controller.txt");
                 FileInfo file = new FileInfo(path);
 
                 if (file.Exists)
@@ -175,7 +175,7 @@ namespace Providers
             {
                 if(this.agente.Equals("lorrimex-app-collector.exe"))
                 {
-                  string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-app-collector-error.txt";
+                  string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-app-collector-error.txt");
                   if (config.logPrinterCollectInterface)
                   {
                     using (StreamWriter outputFile = new StreamWriter(path, true))
@@ -188,7 +188,7 @@ namespace Providers
                 {
                   if (config.logPrinterCollectService)
                   {
-                   string path = AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-service-collector-error.txt";
+                   string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-service-collector-error.txt");
                    using (StreamWriter outputFile = new StreamWriter(path, true))
                    {
                      outputFile.WriteLine(DateTime.Now.ToString() + " - " + log);

@@ -508,8 +508,8 @@ namespace briveto
                 configurador.setConfigSNMPv3("SNMPV3", "USER-LOGIN", txtUserSNMPV3.Text);
                 // Both passwords are passed through Criptografia.Criptografar before storage, so
                 // the stored values are not the plain text typed here.
-                configurador.setConfigSNMPv3("SNMPV3", "USER-PASS", Criptografia.Criptografar(txtSenhaSNMPV3.Text, "<ENCRYPTION_KEY>"));
-                configurador.setConfigSNMPv3("SNMPV3", "PASS-PRIVACY", Criptografia.Criptografar(txtSenhaPrivacidadeSNMPV3.Text, "<ENCRYPTION_KEY>"));
+                configurador.setConfigSNMPv3("SNMPV3", "USER-PASS", Criptografia.Criptografar(txtSenhaSNMPV3.Text, "<CHAVE_CRIPTOGRAFIA>"));
+                configurador.setConfigSNMPv3("SNMPV3", "PASS-PRIVACY", Criptografia.Criptografar(txtSenhaPrivacidadeSNMPV3.Text, "<CHAVE_CRIPTOGRAFIA>"));
 
                 // If neither MD5 nor SHA is checked, no AUTH-ALGORITIMO value is written, and
                 // whatever was stored before is kept. The same rule applies to PROTOCOL-PRIVACY

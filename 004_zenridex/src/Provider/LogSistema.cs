@@ -46,7 +46,7 @@ namespace zenridex.Provider
                         // The file is opened in append mode, created if absent, and closed after
                         // each line. DateTime.Now uses the current culture's format, so the
                         // timestamp layout varies by machine.
-                        using (StreamWriter arquivo = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-app-collector.txt", true))
+                        using (StreamWriter arquivo = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-app-collector.txt"), true))
                             arquivo.WriteLine(DateTime.Now.ToString() + " - " + log);
                     }
 
@@ -55,7 +55,7 @@ namespace zenridex.Provider
                 {
                     if (config.logPrinterCollectService)
                     {
-                        using (StreamWriter arquivo = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-service-collector.txt", true))
+                        using (StreamWriter arquivo = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-service-collector.txt"), true))
                             arquivo.WriteLine(DateTime.Now.ToString() + " - " + log);
                     }
                 }
@@ -82,7 +82,7 @@ namespace zenridex.Provider
                 {
                     if (config.logPrinterCollectInterface)
                     {
-                        using (StreamWriter arquivo = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-app-collector-error.txt", true))
+                        using (StreamWriter arquivo = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-app-collector-error.txt"), true))
                             arquivo.WriteLine(DateTime.Now.ToString() + " - " + log);
                     }
 
@@ -91,7 +91,7 @@ namespace zenridex.Provider
                 {
                     if (config.logPrinterCollectService)
                     {
-                        using (StreamWriter arquivo = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory.ToString() + "lorrimex-service-collector-error.txt", true))
+                        using (StreamWriter arquivo = new StreamWriter(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "lorrimex-service-collector-error.txt"), true))
                             arquivo.WriteLine(DateTime.Now.ToString() + " - " + log);
                     }
                 }
