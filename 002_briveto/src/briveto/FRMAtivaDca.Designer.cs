@@ -203,8 +203,7 @@ namespace briveto
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FRMAtivaDca";
-            this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Ativar DCA";
             this.ResumeLayout(false);
             this.PerformLayout();
