@@ -77,7 +77,7 @@ namespace zenridex
                 };
                 // A reset or disable command in this reply is acted on by the first cycle's
                 // updateStatusDCA call.
-                updateDCA = webService.atualizarStatusDca(JsonConvert.SerializeObject(DataDCA), configuracao).Trim();
+                updateDCA = webService.atualizarStatusDca(JsonConvert.SerializeObject(DataDCA), configuracao)?.Trim();
                 log.gravarLog("Status atualizacao parametros dca : " + updateDCA);
                 T1 = new System.Timers.Timer();
                 // The interval is in minutes and the timer takes milliseconds, so 15 minutes gives
@@ -427,10 +427,10 @@ namespace zenridex
                             dadosMonitoramento = webService.enviarDadosColeta(dadosMonitoramento, configuracao);
                             // Success is the exact reply "T" after trimming. Anything else resends
                             // the readings as plain text over the fallback channel.
-                            if (!dadosMonitoramento.Trim().Equals("T"))
+                            if (!"T".Equals(dadosMonitoramento?.Trim()))
                             {
                                 dadosMonitoramento = webService.enviarDadosColetaRedundancia(funcoes.montarPacoteTexto(containerParametros, false), configuracao);
-                                if (dadosMonitoramento.Equals("T"))
+                                if ("T".Equals(dadosMonitoramento))
                                 {
                                     log.gravarLog("Pacote de dados enviado através do método de contingência !");
                                 }

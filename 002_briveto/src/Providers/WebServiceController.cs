@@ -37,6 +37,7 @@ namespace Providers
             try
             {
                 coletaTemp = new List<ParametrosColetaArmazenado>();
+                parametrosModelo = new List<ParametrosModelo>();
                 log.gravarLog("[WebServiceController - 53] parametros armazenados restados");
 
             }
@@ -224,6 +225,7 @@ namespace Providers
                 // armazenar na variavel temporaria
                 log.gravarLog("# # # ARMAZENAR PARAMETROS DE MODELO # # #");
                 coletaTemp.Add(new ParametrosColetaArmazenado(modelo, retornoWebService));
+                parametrosModelo.Add(new ParametrosModelo(modelo, retornoWebService));
 
                 return parserContainerParametros(retornoWebService);
             }
