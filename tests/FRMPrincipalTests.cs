@@ -85,7 +85,7 @@ namespace collector.Tests
         }
 
         /// <summary>A janela mostrada, com a aba dada selecionada (botões só clicam visíveis).</summary>
-        private static FRMPrincipal abrir(string aba)
+        internal static FRMPrincipal abrir(string aba)
         {
             FRMPrincipal principal = null;
             responderDialogos(() => principal = new FRMPrincipal());
@@ -95,13 +95,13 @@ namespace collector.Tests
             return principal;
         }
 
-        private static void fechar(FRMPrincipal principal)
+        internal static void fechar(FRMPrincipal principal)
         {
             principal.Close();
             principal.Dispose();
         }
 
-        private static T Campo<T>(object formulario, string nome)
+        internal static T Campo<T>(object formulario, string nome)
         {
             return (T)formulario.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario);
         }
@@ -110,7 +110,7 @@ namespace collector.Tests
         /// Executa a ação respondendo "Sim" a cada confirmação (MessageBox) e fechando os outros
         /// diálogos modais que ela abre; o nome do tipo de cada diálogo fechado vai para a lista.
         /// </summary>
-        private static void responderDialogos(Action acao, List<string> dialogos = null)
+        internal static void responderDialogos(Action acao, List<string> dialogos = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;

@@ -857,6 +857,11 @@ namespace Providers
                 }
 
                 var proxy = new WebProxy(proxyAddress);
+                // As credenciais gravadas valem no teste como na coleta (habilitarProxy).
+                if (config.indexProxy == 2 && config.autenticacao)
+                {
+                    proxy.Credentials = new NetworkCredential(config.loginProxy, config.senhaProxy, config.dominioProxy);
+                }
                 var handler = new System.Net.Http.HttpClientHandler
                 {
                     Proxy = proxy,

@@ -483,6 +483,7 @@ namespace briveto
                 if (MessageBox.Show("Deseja realmente limpara  lista", "Confirm", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     this.configurador.limparLista();
+                    configuracoes.listaEnderecos = this.configurador.recuperarListaEnderecos();
                     // The list box is cleared only after the stored list is cleared, so the screen
                     // never shows an empty list that was not removed from the store.
                     listBoxColetaEnderecos.Items.Clear();

@@ -622,9 +622,9 @@ namespace briveto.Servicos
             try
             {
                 enderecos.IniWriteInt("TOTAL", "TOTALENDERECOS", 0);
-                if (File.Exists(AppDomain.CurrentDomain.BaseDirectory.ToString() + "snmpv3-parametros.ini"))
+                if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SNMPv3-Parametros.ini")))
                 {
-                    File.Delete(AppDomain.CurrentDomain.BaseDirectory.ToString() + "snmpv3-parametros.ini");
+                    File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SNMPv3-Parametros.ini"));
                 }
             }
             catch (Exception)

@@ -324,7 +324,8 @@ namespace briveto.Servicos
         }
 
         /// <summary>
-        /// Valida se determinado endereço Ip é válido
+        /// Valida se determinado endereço Ip é válido: IPv4 escrito por inteiro (a.b.c.d, octetos
+        /// decimais), a forma que a faixa e o range separam por '.' em quatro partes
         /// </summary>
         /// <param name="endereco"></param>
         /// <returns></returns>
@@ -333,7 +334,7 @@ namespace briveto.Servicos
             try
             {
                 IPAddress validate = null;
-                if (IPAddress.TryParse(endereco, out validate))
+                if (IPAddress.TryParse(endereco, out validate) && validate.AddressFamily == AddressFamily.InterNetwork && validate.ToString() == endereco)
                 {
                     return true;
                 }
