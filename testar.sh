@@ -10,7 +10,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:97
 fi
 bash stubs/iniciar.sh start
-(cd tests/bin && mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+(cd tests/bin && mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
   collector.Tests.dll -noshadow -xml resultado.xml "$@")
 rc=$?
 bash stubs/iniciar.sh stop
