@@ -9,6 +9,7 @@ using briveto;
 using briveto.Entities;
 using briveto.Servicos;
 using Xunit;
+using static collector.Tests.FRMPrincipalTests;
 
 namespace collector.Tests
 {
@@ -41,13 +42,13 @@ namespace collector.Tests
             int requisicoes = linhasLog().Length;
 
             Campo<TextBox>(dialogo, "txtChaveDca").Text = "DB1234-1-2-3";
-            List<string> mensagens = comMensagensFechadas(() => Campo<Button>(dialogo, "btnAtivar").PerformClick());
+            List<string> mensagens = responderDialogos(() => Campo<Button>(dialogo, "btnAtivar").PerformClick());
 
             Assert.Contains("inválida", Assert.Single(mensagens));
             Assert.Equal(requisicoes, linhasLog().Length);
 
             Campo<TextBox>(dialogo, "txtChaveDca").Text = "DB12345678901234-1-2-3";
-            mensagens = comMensagensFechadas(() => Campo<Button>(dialogo, "btnAtivar").PerformClick());
+            mensagens = responderDialogos(() => Campo<Button>(dialogo, "btnAtivar").PerformClick());
 
             Assert.Contains("recusada", Assert.Single(mensagens));
             string[] linhas = linhasLog();
@@ -118,7 +119,7 @@ namespace collector.Tests
             Campo<TextBox>(principal, "txtSenhaSNMPV3").Text = "senhaAuth2024";
             Campo<TextBox>(principal, "txtSenhaPrivacidadeSNMPV3").Text = "senhaPriv2024";
 
-            comMensagensFechadas(() => typeof(FRMPrincipal).GetMethod("buttonGravarSnmpV3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty }), DialogResult.Yes);
+            responderDialogos(() => typeof(FRMPrincipal).GetMethod("buttonGravarSnmpV3_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty }));
 
             ParametrosSNMPv3 globais = new Configurador().getConfiguracoes().parametrosSNMPv3;
             Assert.Equal("T", globais.usarSNMPv3);
@@ -136,12 +137,12 @@ namespace collector.Tests
             ListView resultado = Campo<ListView>(dialogo, "lstResultado");
 
             Campo<TextBox>(dialogo, "txtEndereco").Text = "";
-            Assert.Single(comMensagensFechadas(() => Campo<Button>(dialogo, "btnExecutar").PerformClick()));
+            Assert.Single(responderDialogos(() => Campo<Button>(dialogo, "btnExecutar").PerformClick()));
             Assert.Empty(resultado.Items);
 
             Campo<TextBox>(dialogo, "txtEndereco").Text = "127.0.0.1";
             Campo<TextBox>(dialogo, "txtOid").Text = "1.3.6.1.2.1.1";
-            Assert.Empty(comMensagensFechadas(() => Campo<Button>(dialogo, "btnExecutar").PerformClick()));
+            Assert.Empty(responderDialogos(() => Campo<Button>(dialogo, "btnExecutar").PerformClick()));
 
             List<string> linhas = new List<string>();
             foreach (ListViewItem item in resultado.Items)
@@ -199,7 +200,7 @@ namespace collector.Tests
         private static FRMPrincipal janelaPrincipal()
         {
             FRMPrincipal principal = null;
-            comMensagensFechadas(() => principal = new FRMPrincipal());
+            responderDialogos(() => principal = new FRMPrincipal());
             return principal;
         }
 
@@ -208,59 +209,8 @@ namespace collector.Tests
             FRMHabilitaAdministrador dialogo = new FRMHabilitaAdministrador(principal);
             dialogo.Show();
             Campo<TextBox>(dialogo, "txtSenha").Text = senha;
-            List<string> mensagens = comMensagensFechadas(() => Campo<Button>(dialogo, "btnConfirmar").PerformClick());
+            List<string> mensagens = responderDialogos(() => Campo<Button>(dialogo, "btnConfirmar").PerformClick());
             dialogo.Dispose();
-            return mensagens;
-        }
-
-        private static T Campo<T>(object formulario, string nome)
-        {
-            return (T)formulario.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(formulario);
-        }
-
-        /// <summary>
-        /// Executa a ação respondendo às janelas modais que ela abre: cada MessageBox recebe a
-        /// resposta dada (e seu texto é devolvido); os outros diálogos modais são cancelados.
-        /// </summary>
-        private static List<string> comMensagensFechadas(Action acao, DialogResult resposta = DialogResult.OK)
-        {
-            List<string> mensagens = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                Form[] abertos = new Form[Application.OpenForms.Count];
-                for (int i = 0; i < abertos.Length; i++)
-                {
-                    abertos[i] = Application.OpenForms[i];
-                }
-                foreach (Form aberto in abertos)
-                {
-                    if (!aberto.Modal || aberto.DialogResult != DialogResult.None)
-                    {
-                        continue;
-                    }
-                    FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (texto != null)
-                    {
-                        mensagens.Add((string)texto.GetValue(aberto));
-                        aberto.DialogResult = resposta;
-                    }
-                    else
-                    {
-                        aberto.DialogResult = DialogResult.Cancel;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                acao();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
             return mensagens;
         }
     }

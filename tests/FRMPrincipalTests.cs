@@ -103,15 +103,17 @@ namespace collector.Tests
 
         internal static T Campo<T>(object formulario, string nome)
         {
-            return (T)formulario.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(formulario);
+            return (T)formulario.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(formulario);
         }
 
         /// <summary>
-        /// Executa a ação respondendo "Sim" a cada confirmação (MessageBox) e fechando os outros
-        /// diálogos modais que ela abre; o nome do tipo de cada diálogo fechado vai para a lista.
+        /// Executa a ação respondendo "Sim" a cada confirmação (MessageBox), cujo texto vai para a
+        /// lista devolvida, e fechando os outros diálogos modais que ela abre; o nome do tipo de
+        /// cada diálogo fechado vai para a lista dialogos.
         /// </summary>
-        internal static void responderDialogos(Action acao, List<string> dialogos = null)
+        internal static List<string> responderDialogos(Action acao, List<string> dialogos = null)
         {
+            List<string> mensagens = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) =>
@@ -123,7 +125,16 @@ namespace collector.Tests
                         continue;
                     }
                     dialogos?.Add(aberto.GetType().Name);
-                    aberto.DialogResult = aberto.GetType().Name == "MessageBoxForm" ? DialogResult.Yes : DialogResult.Cancel;
+                    FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (texto != null)
+                    {
+                        mensagens.Add((string)texto.GetValue(aberto));
+                        aberto.DialogResult = DialogResult.Yes;
+                    }
+                    else
+                    {
+                        aberto.DialogResult = DialogResult.Cancel;
+                    }
                 }
             };
             timer.Start();
@@ -135,6 +146,7 @@ namespace collector.Tests
             {
                 timer.Dispose();
             }
+            return mensagens;
         }
     }
 }

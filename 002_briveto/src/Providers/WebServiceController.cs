@@ -21,7 +21,10 @@ namespace Providers
         LogSistema log = new LogSistema();
         private string servidor;
         private List<ParametrosColetaArmazenado> coletaTemp = new List<ParametrosColetaArmazenado>();
-        public List<ParametrosModelo> parametrosModelo = new List<ParametrosModelo>();
+        /// <summary>
+        /// Os modelos guardados em coletaTemp, que os relatórios de status contam.
+        /// </summary>
+        public List<ParametrosModelo> parametrosModelo => coletaTemp.Select(c => new ParametrosModelo(c.modelo, c.data)).ToList();
         PriterconnectHttpClient conexaoDLL = new PriterconnectHttpClient();
 
         [System.Runtime.InteropServices.DllImport("wininet.dll")]
@@ -37,7 +40,6 @@ namespace Providers
             try
             {
                 coletaTemp = new List<ParametrosColetaArmazenado>();
-                parametrosModelo = new List<ParametrosModelo>();
                 log.gravarLog("[WebServiceController - 53] parametros armazenados restados");
 
             }
@@ -225,7 +227,6 @@ namespace Providers
                 // armazenar na variavel temporaria
                 log.gravarLog("# # # ARMAZENAR PARAMETROS DE MODELO # # #");
                 coletaTemp.Add(new ParametrosColetaArmazenado(modelo, retornoWebService));
-                parametrosModelo.Add(new ParametrosModelo(modelo, retornoWebService));
 
                 return parserContainerParametros(retornoWebService);
             }

@@ -62,9 +62,10 @@ namespace briveto.Servicos
 
         public void IniWriteString(string secao, string chave, string valor)
         {
-            List<string> linhas = new List<string>(lerLinhas());
+            string[] lidas = lerLinhas();
             int fimSecao;
-            int indice = localizarChave(linhas.ToArray(), secao, chave, out fimSecao);
+            int indice = localizarChave(lidas, secao, chave, out fimSecao);
+            List<string> linhas = new List<string>(lidas);
             string linha = chave + "=" + (valor ?? "");
 
             if (indice >= 0)
