@@ -28,17 +28,18 @@ namespace bibliotecas
                 // truncated.
                 myHttpWebRequest.ContentLength = sentData.Length;
 
-                Stream sendStream = myHttpWebRequest.GetRequestStream();
-                sendStream.Write(sentData, 0, sentData.Length);
-                sendStream.Close();
+                // using: a request stream, response or reader is closed even when a write or
+                // read throws, so a failed request never keeps its connection held.
+                using (Stream sendStream = myHttpWebRequest.GetRequestStream())
+                {
+                    sendStream.Write(sentData, 0, sentData.Length);
+                }
 
-                WebResponse myHttpWebResponse = myHttpWebRequest.GetResponse();
-                sendStream = myHttpWebResponse.GetResponseStream();
-                StreamReader reader = new StreamReader(sendStream);
-                respuestaFinal = reader.ReadToEnd();
-                reader.Close();
-                sendStream.Close();
-                myHttpWebResponse.Close();
+                using (WebResponse myHttpWebResponse = myHttpWebRequest.GetResponse())
+                using (StreamReader reader = new StreamReader(myHttpWebResponse.GetResponseStream()))
+                {
+                    respuestaFinal = reader.ReadToEnd();
+                }
 
 
                 return respuestaFinal;

@@ -2,6 +2,7 @@ using HtmlAgilityPack;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -19,6 +20,10 @@ namespace lorrimex_screaping_core
         private HtmlDocument documento;
         private HtmlWeb webPage;
         private string baseUrl = "";
+        // As páginas JSON e XML têm a sua própria url carregada: a de uma não faz pular a carga
+        // HTML (documento) do mesmo endereço, nem a outra.
+        private string baseUrlJson = "";
+        private string baseUrlXml = "";
         private string enderecoIP;
         private bool statusPage = false;
         private string jsonPage;
@@ -42,6 +47,9 @@ namespace lorrimex_screaping_core
 
                 if (this.baseUrl != url)
                 {
+                    // A página do endereço anterior sai antes da carga: se esta falhar, o
+                    // documento fica nulo e nenhum valor de outro equipamento é lido.
+                    documento = null;
                     if (protocolo.Equals("http"))
                     {
                         Console.WriteLine(this.baseUrl);
@@ -49,12 +57,14 @@ namespace lorrimex_screaping_core
 
                         this.baseUrl = url;
                         webPage = new HtmlWeb();
+                        webPage.Timeout = timeOut * 1000;
                         documento = webPage.Load(url);
 
                         Console.WriteLine(documento);
                     }
                     else
                     {
+                        this.baseUrl = url;
                         string html = getDataWebService(url, "", "UTF8");
 
                         if (!string.IsNullOrEmpty(html))
@@ -77,9 +87,9 @@ namespace lorrimex_screaping_core
             {
                 string url = "http://" + enderecoIP + "/" + baseUrl;
 
-                if (this.baseUrl != url)
+                if (this.baseUrlJson != url)
                 {
-                    this.baseUrl = url;
+                    this.baseUrlJson = url;
                     jsonPage = getDataWebService(url, "", encoding);
                     Console.WriteLine(jsonPage);
                 }
@@ -109,9 +119,9 @@ namespace lorrimex_screaping_core
             {
                 string url = "http://" + enderecoIP + "/" + baseUrl;
 
-                if (this.baseUrl != url)
+                if (this.baseUrlXml != url)
                 {
-                    this.baseUrl = url;
+                    this.baseUrlXml = url;
                     xmlPage = getDataWebService(url, "", encoding);
                 }
             }
@@ -195,9 +205,9 @@ namespace lorrimex_screaping_core
                 string valueText = value;
 
                 valueText = valueText.Replace(",", "");
-                valueText = valueText.Replace(".0", "");
 
-                int valueInt = int.Parse(valueText);
+                // Arredonda o valor decimal (ponto como separador): "10.00" dá 10 e "12.5" dá 13.
+                int valueInt = (int)Math.Round(double.Parse(valueText, CultureInfo.InvariantCulture), MidpointRounding.AwayFromZero);
 
                 return valueInt.ToString();
             }
@@ -236,7 +246,8 @@ namespace lorrimex_screaping_core
                 string inputText = value;
                 string sanitizedText = RemoverCaracteresNaoNumericos(inputText);
 
-                if (double.TryParse(sanitizedText, out double resultado))
+                // O texto limpo usa vírgula decimal, qualquer que seja a cultura da máquina.
+                if (double.TryParse(sanitizedText, NumberStyles.Float, new NumberFormatInfo { NumberDecimalSeparator = "," }, out double resultado))
                 {
                     var valueText = (int)resultado;
 
@@ -647,6 +658,7 @@ namespace lorrimex_screaping_core
                         return getXmlLinqText(xPath, true);
                     }
 
+                    loadWebpage(enderecoIP.Trim(), url.Trim());
                     return getXPathText(enderecoIP, url, rotulo, xPath, true);
                 }
             }
@@ -906,29 +918,31 @@ namespace lorrimex_screaping_core
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
                 ServicePointManager.Expect100Continue = false;
-                ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => { return true; };
                 // Create a request for the URL.           
-                WebRequest request = WebRequest.Create(url);
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                // The device's own (self-signed) certificate is accepted for this request only;
+                // the process-wide validation used by the web service connections is untouched.
+                request.ServerCertificateValidationCallback = (sender, certificate, chain, sslPolicyErrors) => { return true; };
+                request.Timeout = timeOut * 1000;
                 // If required by the server, set the request method.
                 request.Method = "GET";
 
                 // Set the ContentType property of the WebRequest.
                 request.ContentType = "application/json; charset=UTF-8";
 
-                // Get the response.
-                WebResponse response = request.GetResponse();
+                // Get the response; using closes the response, its stream and the reader even
+                // when the read throws.
+                using (WebResponse response = request.GetResponse())
                 // Get the stream containing content returned by the server.
-                Stream dataStream = response.GetResponseStream();
+                using (Stream dataStream = response.GetResponseStream())
                 // Open the stream using a StreamReader for easy access.
-                StreamReader reader = new StreamReader(dataStream);
-                // Read the content.
-                string responseFromServer = reader.ReadToEnd();
-                // Clean up the streams.
-                reader.Close();
-                dataStream.Close();
-                response.Close();
+                using (StreamReader reader = new StreamReader(dataStream))
+                {
+                    // Read the content.
+                    string responseFromServer = reader.ReadToEnd();
 
-                return responseFromServer.Trim();
+                    return responseFromServer.Trim();
+                }
             }
             catch (System.IO.IOException e)
             {

@@ -304,7 +304,9 @@ namespace zenridex
             {
 
                 List<ParametrosColeta> oidsBase = new List<ParametrosColeta>();
-                List<ParametrosColeta> dadosColetados = new List<ParametrosColeta>();
+                // Null until a community answers, so a list with no nonblank community ends in the
+                // no-response branch below.
+                List<ParametrosColeta> dadosColetados = null;
                 string equipamentoIdentificado = "";
 
                 log.gravarLog("Checando conexão na porta " + configuracao.portaSnmp.ToString());
@@ -469,6 +471,8 @@ namespace zenridex
 
         protected override void OnStop()
         {
+            // No new cycle starts once the service is stopping.
+            T1.Stop();
             var DataDCA = new
             {
                 chave = configuracao.chaveInstalacao,
