@@ -66,6 +66,33 @@ namespace collector.Tests
             Assert.Empty(new Configurador().getConfiguracoes().listaEnderecos);
         }
 
+        /// <summary>
+        /// O serviço e o programa rodam com outra pasta de trabalho: cada inclusão continua a lista
+        /// da pasta base, a de endereços e a de homologação.
+        /// </summary>
+        [Fact]
+        public void InclusaoComOutraPastaDeTrabalhoContinuaAsListas()
+        {
+            string pastaAnterior = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                Configurador configurador = new Configurador();
+                configurador.insertEnderecoLista("10.0.0.1");
+                configurador.insertEnderecoLista("10.0.0.2");
+                configurador.insertEnderecoHomologacao("10.0.0.1", "Modelo A");
+                configurador.insertEnderecoHomologacao("10.0.0.2", "Modelo B");
+
+                Assert.Equal(new object[] { "10.0.0.1", "10.0.0.2" }, new Configurador().recuperarListaEnderecos().ToArray());
+                Assert.Equal(new object[] { "10.0.0.1", "10.0.0.2" }, new Configurador().recuperarListaEnderecosHomologacao().ToArray());
+            }
+            finally
+            {
+                Directory.Delete(Environment.CurrentDirectory);
+                Environment.CurrentDirectory = pastaAnterior;
+            }
+        }
+
         [Fact]
         public void PastaSemArquivosLeOsPadroes()
         {

@@ -75,13 +75,14 @@ namespace collector.Tests
             fechar(principal);
         }
 
-        [Fact]
-        public void TestarProxyGravadoUsaAsCredenciaisGravadas()
+        /// <summary>
+        /// Proxy de ensaio em 127.0.0.1, que nada encaminha: a cada pedido lê as linhas do
+        /// cabeçalho (e o corpo) e escreve a resposta que responder dá a elas.
+        /// </summary>
+        internal static TcpListener ProxyDeEnsaio(Func<List<string>, string> responder)
         {
-            // Proxy de ensaio em 127.0.0.1: pede autenticação Basic e nada encaminha.
             TcpListener proxy = new TcpListener(IPAddress.Loopback, 0);
             proxy.Start();
-            string esperada = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("ensaio:segredo"));
             Thread atendente = new Thread(() =>
             {
                 try
@@ -91,14 +92,14 @@ namespace collector.Tests
                         using (TcpClient cliente = proxy.AcceptTcpClient())
                         {
                             StreamReader leitor = new StreamReader(cliente.GetStream(), Encoding.ASCII);
-                            bool autorizado = false;
+                            List<string> linhas = new List<string>();
                             for (string linha = leitor.ReadLine(); !string.IsNullOrEmpty(linha); linha = leitor.ReadLine())
                             {
-                                autorizado |= linha.Equals("Proxy-Authorization: " + esperada, StringComparison.OrdinalIgnoreCase);
+                                linhas.Add(linha);
                             }
-                            byte[] resposta = Encoding.ASCII.GetBytes(autorizado
-                                ? "HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"
-                                : "HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"ensaio\"\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                            int corpo = linhas.Where(l => l.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)).Select(l => int.Parse(l.Substring(15).Trim())).FirstOrDefault();
+                            leitor.ReadBlock(new char[corpo], 0, corpo);
+                            byte[] resposta = Encoding.ASCII.GetBytes(responder(linhas));
                             cliente.GetStream().Write(resposta, 0, resposta.Length);
                         }
                     }
@@ -109,6 +110,17 @@ namespace collector.Tests
             });
             atendente.IsBackground = true;
             atendente.Start();
+            return proxy;
+        }
+
+        [Fact]
+        public void TestarProxyGravadoUsaAsCredenciaisGravadas()
+        {
+            // Pede autenticação Basic: só o pedido com as credenciais gravadas é atendido.
+            string esperada = "Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("ensaio:segredo"));
+            TcpListener proxy = ProxyDeEnsaio(linhas => linhas.Any(linha => linha.Equals("Proxy-Authorization: " + esperada, StringComparison.OrdinalIgnoreCase))
+                ? "HTTP/1.1 200 OK\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"
+                : "HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"ensaio\"\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
 
             new Configurador().setChaveProxy(2, true, "127.0.0.1", ((IPEndPoint)proxy.LocalEndpoint).Port, "ensaio", "segredo", "", false, "http");
             bool resultado = new WebServiceController().TestarProxy(new Configurador().getConfiguracoes());

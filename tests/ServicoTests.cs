@@ -143,7 +143,7 @@ namespace collector.Tests
             Assert.Equal(2, (int)relatorio["totalModelos"]);
             string log = servico.TextoLogServico();
             Assert.Contains("Processando endereço : 127.0.0.3", log);
-            Assert.Contains("Não obteve resposta equipamento", log);
+            Assert.Contains("Não obteve resposta porta 161", log);
         }
 
         [Fact]

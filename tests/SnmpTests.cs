@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Net;
 using briveto.Entities;
+using briveto.Servicos;
 using Providers;
 using Xunit;
 
@@ -83,6 +85,39 @@ namespace collector.Tests
             Assert.Equal("2", alertas[1].prtAlertIndex);
             Assert.Equal("1101", alertas[1].prtAlertCode);
             Assert.Equal("Toner preto baixo", alertas[1].prtAlertDescription);
+        }
+
+        /// <summary>
+        /// Tabela de alertas sem as colunas 1 e 2: as linhas vêm das 7 colunas de 3 a 9, em ordem
+        /// de coluna, como o percurso as devolve.
+        /// </summary>
+        [Fact]
+        public void AlertasSemAsDuasPrimeirasColunasSeparamAsLinhas()
+        {
+            List<ParametrosColeta> tabela = new List<ParametrosColeta>();
+            for (int coluna = 3; coluna <= 9; coluna++)
+            {
+                for (int linha = 1; linha <= 2; linha++)
+                {
+                    tabela.Add(new ParametrosColeta("1.3.6.1.2.1.43.18.1.1." + coluna + ".1." + linha, "c" + coluna + "l" + linha));
+                }
+            }
+
+            List<ParametrosErro> alertas = new SNMPGet().verificarTipoParametro(tabela);
+
+            Assert.Equal(2, alertas.Count);
+            Assert.Equal(new[] { "c3l1", "c7l1", "c9l1" }, new[] { alertas[0].prtAlertTrainingLevel, alertas[0].prtAlertCode, alertas[0].prtAlertTime });
+            Assert.Equal(new[] { "c3l2", "c7l2", "c9l2" }, new[] { alertas[1].prtAlertTrainingLevel, alertas[1].prtAlertCode, alertas[1].prtAlertTime });
+        }
+
+        /// <summary>
+        /// A checagem da porta SNMP: a impressora A atende; em 127.0.0.3 nada escuta a porta.
+        /// </summary>
+        [Fact]
+        public void PortaUdpSoContaAbertaOndeHaAgente()
+        {
+            Assert.True(new FuncoesDiversas().checarPortaUDP(IPAddress.Parse("127.0.0.1"), 161));
+            Assert.False(new FuncoesDiversas().checarPortaUDP(IPAddress.Parse("127.0.0.3"), 161));
         }
 
         /// <summary>

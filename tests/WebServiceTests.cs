@@ -1,5 +1,4 @@
 using briveto.Entities;
-using briveto.Security;
 using briveto.Servicos;
 using lorrimex_screaping_core;
 using Newtonsoft.Json.Linq;
@@ -8,6 +7,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 namespace collector.Tests
@@ -67,6 +68,40 @@ namespace collector.Tests
         }
 
         [Fact]
+        public void BuscarParametrosModelo_ServidorSemResposta_NaoFicaGuardado()
+        {
+            WebServiceController webService = new WebServiceController();
+            Configuracoes semServidor = configuracao();
+            semServidor.portaEndPoint = 8099;
+
+            Assert.Null(webService.buscarParametrosModelo("LORRIMEX Laser 4100", semServidor));
+            Assert.Equal("4100", webService.buscarParametrosModelo("LORRIMEX Laser 4100", configuracao()).idModelo);
+        }
+
+        /// <summary>
+        /// Pelo HttpClient (método 1) com o proxy gravado: o pedido vai ao proxy de ensaio, que o
+        /// atende; o endereço do webservice não é resolvido aqui.
+        /// </summary>
+        [Fact]
+        public void EnviarDadosColeta_PeloHttpClient_PassaPeloProxyGravado()
+        {
+            TcpListener proxy = EnderecosTests.ProxyDeEnsaio(linhas => linhas[0].StartsWith("POST http://webservice.test:8090/api/insertColeta ")
+                ? "HTTP/1.1 200 OK\r\nContent-Length: 1\r\nConnection: close\r\n\r\nT"
+                : "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+            Configuracoes configuracoes = configuracao(1);
+            configuracoes.enderecoEndPoint = "webservice.test";
+            configuracoes.indexProxy = 2;
+            configuracoes.protocoloProxy = "http";
+            configuracoes.proxyServer = "127.0.0.1";
+            configuracoes.portaProxy = ((IPEndPoint)proxy.LocalEndpoint).Port;
+
+            string resposta = new WebServiceController().enviarDadosColeta(new FuncoesDiversas().montarPacoteJson(coleta(), false), configuracoes);
+            proxy.Stop();
+
+            Assert.Equal("T", resposta);
+        }
+
+        [Fact]
         public void BuscarParametrosModelo_ModeloDesconhecido_DevolveNulo_EHomologacaoEhPedida()
         {
             WebServiceController webService = new WebServiceController();
@@ -113,8 +148,8 @@ namespace collector.Tests
                 {
                     usarSNMPv3 = "T",
                     userSNMPv3 = usuario,
-                    senhaSNMPv3 = Criptografia.Criptografar("senhaAuth2024", "<CHAVE_CRIPTOGRAFIA>"),
-                    senhaPrivacidadeSNMPv3 = Criptografia.Criptografar("senhaPriv2024", "<CHAVE_CRIPTOGRAFIA>"),
+                    senhaSNMPv3 = "senhaAuth2024",
+                    senhaPrivacidadeSNMPv3 = "senhaPriv2024",
                     protocoloEncriptacaoSNMPv3 = "MD5",
                     protocoloPrivacidadeSNMPv3 = "DES"
                 });

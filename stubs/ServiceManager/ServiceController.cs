@@ -17,6 +17,13 @@ namespace System.ServiceProcess
         Running = 4
     }
 
+    public class TimeoutException : SystemException
+    {
+        public TimeoutException(string message) : base(message)
+        {
+        }
+    }
+
     public class ServiceController
     {
         public string ServiceName { get; private set; }
@@ -99,10 +106,15 @@ namespace System.ServiceProcess
             }
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
+            DateTime limite = DateTime.UtcNow + timeout;
             while (Status != desiredStatus)
             {
+                if (DateTime.UtcNow >= limite)
+                {
+                    throw new System.ServiceProcess.TimeoutException("Time out has expired and the operation has not been completed.");
+                }
                 Thread.Sleep(250);
             }
         }

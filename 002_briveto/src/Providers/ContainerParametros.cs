@@ -32,7 +32,7 @@ namespace Providers
 
         /// <summary>
         /// A paper-jam flag becomes "t" only when an alert has both prtAlertCode and prtAlertGroup
-        /// equal to "8". A null erros list is skipped.
+        /// equal to "8". A null erros list is skipped. Both flags are appended to data.
         /// </summary>
         public void processarInformacoesErro()
         {
@@ -66,6 +66,9 @@ namespace Providers
 
                 }
             }
+
+            this.data.Add(parAtolamentoPapel);
+            this.data.Add(parNivelToner);
         }
     }
 }

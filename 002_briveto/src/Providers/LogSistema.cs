@@ -20,7 +20,7 @@ namespace Providers
         public LogSistema(Configuracoes config)
         {
             this.configurador = new Configurador();
-            this.config = this.configurador.getConfiguracoes();
+            this.config = config;
             // FriendlyName is the running exe's name. Only an exact, case-sensitive
             // "lorrimex-app-collector.exe" counts as the desktop collector.
             this.agente = AppDomain.CurrentDomain.FriendlyName;

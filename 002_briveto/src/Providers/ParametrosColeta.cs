@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 
 namespace Providers
@@ -32,7 +33,9 @@ namespace Providers
 
         public string toString(bool criptografar = false)
         {
-            return "\"" + chave.Trim() + "\":\"" + valor.Trim() + "\"";
+            // The value is read from the device, so it is written as a JSON string: a quote or a
+            // backslash in it is escaped.
+            return "\"" + chave.Trim() + "\":" + JsonConvert.ToString(valor.Trim());
         }
 
     }

@@ -23,12 +23,12 @@ namespace Providers
         }
 
         /// <summary>
-        /// Trims chave, valor, url and conversao, so none of them may be null. valorColetado is not
-        /// written.
+        /// Trims chave, valor, url and conversao, so none of them may be null. Writes the chave:valor
+        /// pair followed by the url and conversao pairs; valorColetado is not written.
         /// </summary>
         public string toString(bool criptografar = false)
         {
-            return "\"" + chave.Trim() + "\":\"" + valor.Trim() + "\"" + "\"" + url.Trim() + "\"" + "\"" + conversao.Trim() + "\"";
+            return "\"" + chave.Trim() + "\":\"" + valor.Trim() + "\"" + ",\"url\":\"" + url.Trim() + "\"" + ",\"conversao\":\"" + conversao.Trim() + "\"";
         }
     }
 }

@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Text;
@@ -38,17 +39,17 @@ namespace Providers
         public string toString()
         {
             StringBuilder stb = new StringBuilder();
-            // Every property is trimmed, so all nine must be non-null. Values are inserted
-            // verbatim, with no JSON escaping.
-            stb.Append("\"prtAlertIndex\":\"" + prtAlertIndex.Trim() + "\"");
-            stb.Append(",\"prtAlertSeverityLevel\":\"" + prtAlertSeverityLevel.Trim() + "\"");
-            stb.Append(",\"prtAlertTrainingLevel\":\"" + prtAlertTrainingLevel.Trim() + "\"");
-            stb.Append(",\"prtAlertGroup\":\"" + prtAlertGroup.Trim() + "\"");
-            stb.Append(",\"prtAlertGroupIndex\":\"" + prtAlertGroupIndex.Trim() + "\"");
-            stb.Append(",\"prtAlertLocation\":\"" + prtAlertLocation.Trim() + "\"");
-            stb.Append(",\"prtAlertCode\":\"" + prtAlertCode.Trim() + "\"");
-            stb.Append(",\"prtAlertDescription\":\"" + prtAlertDescription.Trim() + "\"");
-            stb.Append(",\"prtAlertTime\":\"" + prtAlertTime.Trim() + "\"");
+            // Every property is trimmed, so all nine must be non-null. Values are written as JSON
+            // strings (JsonConvert.ToString), so quotes and backslashes are escaped.
+            stb.Append("\"prtAlertIndex\":" + JsonConvert.ToString(prtAlertIndex.Trim()));
+            stb.Append(",\"prtAlertSeverityLevel\":" + JsonConvert.ToString(prtAlertSeverityLevel.Trim()));
+            stb.Append(",\"prtAlertTrainingLevel\":" + JsonConvert.ToString(prtAlertTrainingLevel.Trim()));
+            stb.Append(",\"prtAlertGroup\":" + JsonConvert.ToString(prtAlertGroup.Trim()));
+            stb.Append(",\"prtAlertGroupIndex\":" + JsonConvert.ToString(prtAlertGroupIndex.Trim()));
+            stb.Append(",\"prtAlertLocation\":" + JsonConvert.ToString(prtAlertLocation.Trim()));
+            stb.Append(",\"prtAlertCode\":" + JsonConvert.ToString(prtAlertCode.Trim()));
+            stb.Append(",\"prtAlertDescription\":" + JsonConvert.ToString(prtAlertDescription.Trim()));
+            stb.Append(",\"prtAlertTime\":" + JsonConvert.ToString(prtAlertTime.Trim()));
 
             return stb.ToString();
         }

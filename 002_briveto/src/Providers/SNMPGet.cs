@@ -58,6 +58,7 @@ namespace Providers
             // Walks the table under config.oidBaseError one GetNext at a time and hands the rows
             // to verificarTipoParametro. Here log is the parameter, not the field, and may be
             // null, hence the checks.
+            UdpTarget target = null;
             try
             {
                 List<ParametrosColeta> retorno = new List<ParametrosColeta>();
@@ -72,7 +73,7 @@ namespace Providers
                 param.Version = SnmpVersion.Ver1;
                 var address = new IpAddress(enderecoIp);
                 // Port, timeout and retry count all come from config.
-                var target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, config.tentativasSnmp);
+                target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, config.tentativasSnmp);
                 var startOid = new Oid(config.oidBaseError);
                 var nextOid = (Oid)startOid.Clone();
                 var pdu = new Pdu(PduType.GetNext);
@@ -151,6 +152,11 @@ namespace Providers
                 }
                 return null;
             }
+            finally
+            {
+                // The socket is released on every path, a missing reply and an exception included.
+                target?.Close();
+            }
 
         }
 
@@ -166,6 +172,7 @@ namespace Providers
 
             // Sends every value in one Set PDU. Returns true only when the agent replies with
             // error status 0; no reply, an agent error or any exception gives false.
+            UdpTarget target = null;
             try
             {
 
@@ -177,7 +184,7 @@ namespace Providers
                 AgentParameters param = new AgentParameters(com) { Version = SnmpVersion.Ver1 };
 
                 IpAddress address = new IpAddress(enderecoIp);
-                UdpTarget target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, config.tentativasSnmp);
+                target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, config.tentativasSnmp);
                 Pdu pdu = new Pdu(PduType.Set);
 
                 foreach (ParametrosColeta parametrosColetaAux in parametrosColeta)
@@ -221,6 +228,10 @@ namespace Providers
             {
                 return false;
             }
+            finally
+            {
+                target?.Close();
+            }
         }
 
         /// <summary>
@@ -256,8 +267,8 @@ namespace Providers
                         }
                         return listaParametros;
                     case "2":
-                        // Cases "2" to "9" all divide by 8. Here the first slot is a running row
-                        // number from controle (1, 2, 3…), followed by 8 columns.
+                        // Case "2" reads columns 2 to 9, so it divides by 8. Here the first slot is a
+                        // running row number from controle (1, 2, 3…), followed by 8 columns.
                         quantidadeParametros = lista.Count / 8;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
@@ -268,10 +279,10 @@ namespace Providers
                         return listaParametros;
                     case "3":
                         // Each following case puts "1" into one more leading slot and reads one
-                        // fewer column, but the row count still assumes 8 columns. Example for
-                        // case "3" with 16 entries: 2 rows, and row 0 is ("1", "1", lista[0],
-                        // lista[2], …, lista[12]).
-                        quantidadeParametros = lista.Count / 8;
+                        // fewer column (columns tipo to 9), and the row count divides by that many
+                        // columns. Example for case "3" with 14 entries (7 columns): 2 rows, and
+                        // row 0 is ("1", "1", lista[0], lista[2], …, lista[12]).
+                        quantidadeParametros = lista.Count / 7;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", lista[i].Valor, lista[i + quantidadeParametros].Valor, lista[i + (2 * quantidadeParametros)].Valor,
@@ -280,7 +291,7 @@ namespace Providers
                         }
                         return listaParametros;
                     case "4":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 6;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", lista[i].Valor, lista[i + quantidadeParametros].Valor,
@@ -289,7 +300,7 @@ namespace Providers
                         }
                         return listaParametros;
                     case "5":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 5;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", "1", lista[i].Valor, lista[i + quantidadeParametros].Valor, lista[i + (2 * quantidadeParametros)].Valor,
@@ -297,7 +308,7 @@ namespace Providers
                         }
                         return listaParametros;
                     case "6":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 4;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", "1", "1", lista[i].Valor, lista[i + quantidadeParametros].Valor, lista[i + (2 * quantidadeParametros)].Valor,
@@ -305,7 +316,7 @@ namespace Providers
                         }
                         return listaParametros;
                     case "7":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 3;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", "1", "1", "1", lista[i].Valor,
@@ -313,14 +324,14 @@ namespace Providers
                         }
                         return listaParametros;
                     case "8":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 2;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", "1", "1", "1", "1", lista[i].Valor, lista[i + quantidadeParametros].Valor));
                         }
                         return listaParametros;
                     case "9":
-                        quantidadeParametros = lista.Count / 8;
+                        quantidadeParametros = lista.Count / 1;
                         for (int i = 0; i < quantidadeParametros; i++)
                         {
                             listaParametros.Add(new ParametrosErro((++controle).ToString(), "1", "1", "1", "1", "1", "1", "1", lista[i].Valor));
@@ -865,7 +876,7 @@ namespace Providers
 
         public void snmpGetV3(briveto.Entities.Configuracoes config, string enderecoIp)
         {
-            IpAddress address = new IpAddress("192.168.89.208");
+            IpAddress address = new IpAddress(enderecoIp);
             UdpTarget target = new UdpTarget((IPAddress)address);
             SecureAgentParameters param = new SecureAgentParameters();
             if (!target.Discovery(param))
@@ -944,6 +955,7 @@ namespace Providers
             // Declared outside the try, so an exception returns the rows gathered so far, while a
             // missing reply returns null.
             List<ParametrosColeta> retorno = new List<ParametrosColeta>();
+            UdpTarget target = null;
 
             try
             {
@@ -959,7 +971,7 @@ namespace Providers
                 var address = new IpAddress(enderecoIp);
                 // The retry count is fixed at 1 here regardless of config. The community comes
                 // from config.comunidadeSnmp, not from a parameter.
-                var target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, 1);
+                target = new UdpTarget((IPAddress)address, config.portaSnmp, config.timeOutSnmp, 1);
                 // The default root covers every object below it, which can mean many requests on a
                 // large agent.
                 var startOid = new Oid(oidBase);
@@ -1025,6 +1037,10 @@ namespace Providers
                     log.gravarLog("Exception " + ex.Message);
                 }
                 return retorno;
+            }
+            finally
+            {
+                target?.Close();
             }
         }
 

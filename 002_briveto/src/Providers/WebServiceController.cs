@@ -224,9 +224,13 @@ namespace Providers
 
                 log.gravarLog("# # # PARAMETROS RETORNADOS PELO SERVIDOR " + retornoWebService);
 
-                // armazenar na variavel temporaria
-                log.gravarLog("# # # ARMAZENAR PARAMETROS DE MODELO # # #");
-                coletaTemp.Add(new ParametrosColetaArmazenado(modelo, retornoWebService));
+                // armazenar na variavel temporaria; uma falha (sem resposta) não é guardada, e a
+                // próxima busca do modelo pergunta ao servidor de novo
+                if (retornoWebService != null)
+                {
+                    log.gravarLog("# # # ARMAZENAR PARAMETROS DE MODELO # # #");
+                    coletaTemp.Add(new ParametrosColetaArmazenado(modelo, retornoWebService));
+                }
 
                 return parserContainerParametros(retornoWebService);
             }
@@ -512,10 +516,11 @@ namespace Providers
                             break;
                     }
 
-                    using (var client = new System.Net.Http.HttpClient())
+                    var handler = new System.Net.Http.HttpClientHandler();
+                    handler.UseProxy = false;
+                    // The client sends through this handler, so the proxy chosen below is used.
+                    using (var client = new System.Net.Http.HttpClient(handler))
                     {
-                        var handler = new System.Net.Http.HttpClientHandler();
-                        handler.UseProxy = false;
 
                         #region verificar proxy no pc
 
@@ -553,6 +558,7 @@ namespace Providers
                             handler.Proxy = proxyManual;
                             log.gravarLog("Proxy configurado manualmente");
                         }
+                        handler.UseProxy = handler.Proxy != null;
                         #endregion
 
 
@@ -677,20 +683,17 @@ namespace Providers
                 byte[] bytes = Encoding.UTF8.GetBytes(strPostData);
                 webRequest.ContentType = "application/x-www-form-urlencoded";
                 webRequest.ContentLength = bytes.Length;
-                Stream stream = webRequest.GetRequestStream();
+                // using: streams, reader and response are closed even when a write or read throws.
+                using (Stream stream = webRequest.GetRequestStream())
+                {
+                    stream.Write(bytes, 0, bytes.Length);
+                }
 
-                stream.Write(bytes, 0, bytes.Length);
-                stream.Close();
-
-                WebResponse webResponse = webRequest.GetResponse();
-                stream = webResponse.GetResponseStream();
-
-                StreamReader reader = new StreamReader(stream);
-                strResponse = reader.ReadToEnd();
-
-                reader.Close();
-                stream.Close();
-                webResponse.Close();
+                using (WebResponse webResponse = webRequest.GetResponse())
+                using (StreamReader reader = new StreamReader(webResponse.GetResponseStream()))
+                {
+                    strResponse = reader.ReadToEnd();
+                }
 
                 #endregion
                
@@ -986,6 +989,10 @@ namespace Providers
             catch (SocketException)
             {
                 return false;
+            }
+            finally
+            {
+                client.Close();
             }
         }
         public WebProxy HabilitarProxyInternetExplorer()

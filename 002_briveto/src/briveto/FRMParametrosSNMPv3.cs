@@ -1,5 +1,4 @@
 using briveto.Entities;
-using briveto.Security;
 using briveto.Servicos;
 using System;
 using System.Windows.Forms;
@@ -43,15 +42,15 @@ namespace briveto
         }
 
         /// <summary>
-        /// As senhas são gravadas com a mesma chave com que getParametrosSNMPv3 as lê.
+        /// As senhas vão como digitadas: setParametrosSNMPv3 as criptografa ao gravar.
         /// </summary>
         private void btnGravar_Click(object sender, EventArgs e)
         {
             ParametrosSNMPv3 parametros = new ParametrosSNMPv3();
             parametros.usarSNMPv3 = chkUsarSNMPv3.Checked ? "T" : "F";
             parametros.userSNMPv3 = txtUsuario.Text;
-            parametros.senhaSNMPv3 = Criptografia.Criptografar(txtSenha.Text, "<CHAVE_CRIPTOGRAFIA>");
-            parametros.senhaPrivacidadeSNMPv3 = Criptografia.Criptografar(txtSenhaPrivacidade.Text, "<CHAVE_CRIPTOGRAFIA>");
+            parametros.senhaSNMPv3 = txtSenha.Text;
+            parametros.senhaPrivacidadeSNMPv3 = txtSenhaPrivacidade.Text;
             parametros.protocoloEncriptacaoSNMPv3 = optSHA.Checked ? "SHA" : "MD5";
             parametros.protocoloPrivacidadeSNMPv3 = optAES.Checked ? "AES" : "DES";
             parametros.contextoSNMPv3 = txtContexto.Text;

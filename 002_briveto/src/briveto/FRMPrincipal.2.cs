@@ -22,30 +22,36 @@ namespace briveto
         {
             try
             {
-                //Carrega a configuração do sistema para a memória volatil. 
-                configuracoes = configurador.getConfiguracoes();
+                // While a cycle runs the worker thread iterates configuracoes and its address
+                // list, so a click that interrupts (or is answered No) neither reloads nor
+                // expands them.
+                if (!coletaAtiva)
+                {
+                    //Carrega a configuração do sistema para a memória volatil. 
+                    configuracoes = configurador.getConfiguracoes();
 
-                List<string> segmentos = new List<string>();
-                if (configuracoes.usarListaEnderecosLocal) {
-                    logEventos.gravarLog("# # # [LORRIMEX-APP-COLLECTOR] ESTA ATIVO A OPÇÃO DE MONITORAMENTO ATIVO DAS REDES CONECTADAS... DESSA FORMA TODO ENDEREÇO DE REDE ONDE O COMPUTADOR PERTENCER SERÁ COLETADO # # #");
-                    //construir a lista de endereços , de acordo com a configuração do ethernet adapdor
-                    segmentos = funcoes.getRangeIpAtual(logEventos);
-                    // Addresses from the local adapters are appended to the configured list, not
-                    // swapped in for it.
-                    for (int h = 0; h < segmentos.Count; h++)
-                    {
-                        configuracoes.listaEnderecos.AddRange(funcoes.GerarListaIps((String)segmentos[h], logEventos));
+                    List<string> segmentos = new List<string>();
+                    if (configuracoes.usarListaEnderecosLocal) {
+                        logEventos.gravarLog("# # # [LORRIMEX-APP-COLLECTOR] ESTA ATIVO A OPÇÃO DE MONITORAMENTO ATIVO DAS REDES CONECTADAS... DESSA FORMA TODO ENDEREÇO DE REDE ONDE O COMPUTADOR PERTENCER SERÁ COLETADO # # #");
+                        //construir a lista de endereços , de acordo com a configuração do ethernet adapdor
+                        segmentos = funcoes.getRangeIpAtual(logEventos);
+                        // Addresses from the local adapters are appended to the configured list, not
+                        // swapped in for it.
+                        for (int h = 0; h < segmentos.Count; h++)
+                        {
+                            configuracoes.listaEnderecos.AddRange(funcoes.GerarListaIps((String)segmentos[h], logEventos));
+                        }
                     }
-                }
 
-                //ler a lista de endereços e verificar se existe algum termo de Multicast, se existir adicionar os demais endereços da faixa na lista.
-                for (int f = 0; f < configuracoes.listaEnderecos.Count; f++) {
-                    // Count is read again on every pass, so the addresses appended below are also
-                    // checked here and can expand further.
-                    if (FuncoesDiversas.enderecoMulticast((String)configuracoes.listaEnderecos[f])) {
-                        ArrayList listaMulticast = FuncoesDiversas.GerarListaEnderecos((String)configuracoes.listaEnderecos[f]);
-                        for (int i = 0; i < listaMulticast.Count; i++) {
-                            configuracoes.listaEnderecos.Add(listaMulticast[i]);
+                    //ler a lista de endereços e verificar se existe algum termo de Multicast, se existir adicionar os demais endereços da faixa na lista.
+                    for (int f = 0; f < configuracoes.listaEnderecos.Count; f++) {
+                        // Count is read again on every pass, so the addresses appended below are also
+                        // checked here and can expand further.
+                        if (FuncoesDiversas.enderecoMulticast((String)configuracoes.listaEnderecos[f])) {
+                            ArrayList listaMulticast = FuncoesDiversas.GerarListaEnderecos((String)configuracoes.listaEnderecos[f]);
+                            for (int i = 0; i < listaMulticast.Count; i++) {
+                                configuracoes.listaEnderecos.Add(listaMulticast[i]);
+                            }
                         }
                     }
                 }
@@ -57,11 +63,6 @@ namespace briveto
                     
                     return;
                 }
-
-                // Pending approvals are cleared on every click, even when one of the checks below
-                // returns early.
-                listaHomologavel = new List<Homologavel>();
-                this.configurador.limparListaHomologacao();
 
                 if (String.IsNullOrEmpty(configuracoes.chaveInstalacao))
                 {
@@ -93,7 +94,9 @@ namespace briveto
                         // way a new cycle never shows the previous cycle's totals, and scraping
                         // uses the current timeOutWeb.
                         resetColeta();
+                        // Pending approvals are cleared only when a new cycle starts.
                         listaHomologavel = new List<Homologavel>();
+                        this.configurador.limparListaHomologacao();
                         coletorWeb = new ScrapingProvider(configuracoes.timeOutWeb);
                         contadorSnmpv3 = 0;
                         labelSNMPv3.Text = "0";
@@ -306,7 +309,16 @@ namespace briveto
                 
                 tarefaColeta.Abort();
             }
-            catch (Exception) {
+            catch (Exception erro) {
+                // Interrupting the cycle and its normal end both abort this thread; any other
+                // exception ends the cycle here, so it is logged and the button and the flag are
+                // released as at the end of a cycle.
+                if (!(erro is ThreadAbortException))
+                {
+                    this.logEventos.gravarLog("[LORRIMEX-APP-COLLECTOR]Erro no ciclo de coleta " + erro.Message);
+                    coletaAtiva = false;
+                    this.Invoke(new MethodInvoker(delegate { buttonColeta.Text = "Executar Coleta"; }));
+                }
                 this.resetColeta();
                 tarefaColeta.Abort();  
             }
@@ -330,7 +342,9 @@ namespace briveto
                 #endregion
                 logEventos.gravarLog("*** PROCESSANDO ENDEREÇO " + endereco);
                 List<ParametrosColeta> parametrosSnmpGeral = new List<ParametrosColeta>();
-                List<ParametrosColeta> listaRetorno = new List<ParametrosColeta>();
+                // Null until a community answers the model read, so a list with no nonblank
+                // community ends in the no-model branch.
+                List<ParametrosColeta> listaRetorno = null;
                 List<ParametrosColeta> parametros = new List<ParametrosColeta>();
                 // This counts every address handled, including those that turn out to be offline.
                 contadorProcessados++;

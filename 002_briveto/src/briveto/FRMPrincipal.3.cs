@@ -328,7 +328,7 @@ namespace briveto
                     if (optionProxyInternetEx.Checked) { _tipoProxy = 1; }
                     if (optionInformarProxy.Checked) { _tipoProxy = 2; }
                     // An empty port is sent as 0. A non-numeric port makes int.Parse throw before
-                    // setChaveProxy runs, so nothing is written.
+                    // setChaveProxy runs, so nothing is written and the error is shown.
                     this.configurador.setChaveProxy(
                         _tipoProxy, // 0 - prox Inativo || 1 - proxy ser Ex || 2 - Informar dados
                         this.checkBoxUsarAutenticacaoProxy.Checked,
@@ -343,7 +343,7 @@ namespace briveto
                     configuracoes = configurador.getConfiguracoes();
                 }
             }
-            catch (Exception ef) { }
+            catch (Exception ef) { MessageBox.Show(ef.Message); }
         }
 
         private void button1_Click_1(object sender, EventArgs e)
@@ -484,6 +484,7 @@ namespace briveto
                 {
                     this.configurador.limparLista();
                     configuracoes.listaEnderecos = this.configurador.recuperarListaEnderecos();
+                    labelTotalEnderecos.Text = configuracoes.listaEnderecos.Count.ToString();
                     // The list box is cleared only after the stored list is cleared, so the screen
                     // never shows an empty list that was not removed from the store.
                     listBoxColetaEnderecos.Items.Clear();

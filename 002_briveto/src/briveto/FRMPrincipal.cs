@@ -312,8 +312,8 @@ namespace briveto
         /// Builds helpers, fills the controls from the loaded settings, then shows the modal
         /// dialogs. InitializeComponent must come before any call that touches a control, and
         /// configuracoes must be loaded before updateComponentesConfiguracoes reads it. An
-        /// exception at any step ends the constructor silently, and every later step is skipped,
-        /// including the activation and splash dialogs.
+        /// exception at any step ends the constructor, and every later step is skipped, including
+        /// the activation and splash dialogs; the error is logged and shown to the user.
         /// </summary>
         public FRMPrincipal()
         {
@@ -346,6 +346,7 @@ namespace briveto
                 if (configuracoes.hostName.Equals(""))
                 {
                     configuracoes.hostName = Environment.MachineName;
+                    labelHostname.Text = configuracoes.hostName;
                 }
 
 
@@ -367,7 +368,8 @@ namespace briveto
             }
             catch (Exception ed)
             {
-
+                logEventos.gravarLog("[LORRIMEX-APP-COLLECTOR] Erro ao iniciar a janela principal " + ed.Message);
+                MessageBox.Show("Erro ao iniciar o coletor : " + ed.Message, "LORRIMEX COLLECTOR");
             }
         }
 
@@ -761,7 +763,7 @@ namespace briveto
 
                     if (string.IsNullOrEmpty(service2.getNome()))
                     {
-                        labelStatusController.Text = "";
+                        labelStatusController.Text = "Controller não instalado";
                         labelStatusController.ForeColor = Color.Red;
                     }
                     else

@@ -146,7 +146,8 @@ namespace briveto.Servicos
 
         /// <summary>
         /// Writes one SNMPv3 section named by chave into the per-address file, and exceptions are
-        /// ignored. Uses camel-case keys, which getParametrosSNMPv3 reads back.
+        /// ignored. Uses camel-case keys, which getParametrosSNMPv3 reads back. Both passwords are
+        /// encrypted here with the key getParametrosSNMPv3 decrypts them with.
         /// getDataParametrosSNMPv3 reads a different set of key names.
         /// </summary>
         public void setParametrosSNMPv3(string chave, ParametrosSNMPv3 parametros)
@@ -155,8 +156,8 @@ namespace briveto.Servicos
             {
                 parametrosSNMPv3.IniWriteString(chave, "usarSNMPv3", parametros.usarSNMPv3);
                 parametrosSNMPv3.IniWriteString(chave, "userSNMPv3", parametros.userSNMPv3);
-                parametrosSNMPv3.IniWriteString(chave, "senhaSNMPv3", parametros.senhaSNMPv3);
-                parametrosSNMPv3.IniWriteString(chave, "senhaPrivacidadeSNMPv3", parametros.senhaPrivacidadeSNMPv3);
+                parametrosSNMPv3.IniWriteString(chave, "senhaSNMPv3", Criptografia.Criptografar(parametros.senhaSNMPv3, "<CHAVE_CRIPTOGRAFIA>"));
+                parametrosSNMPv3.IniWriteString(chave, "senhaPrivacidadeSNMPv3", Criptografia.Criptografar(parametros.senhaPrivacidadeSNMPv3, "<CHAVE_CRIPTOGRAFIA>"));
                 parametrosSNMPv3.IniWriteString(chave, "protocoloEncriptacaoSNMPv3", parametros.protocoloEncriptacaoSNMPv3);
                 parametrosSNMPv3.IniWriteString(chave, "protocoloPrivacidadeSNMPv3", parametros.protocoloPrivacidadeSNMPv3);
                 parametrosSNMPv3.IniWriteString(chave, "contextoSNMPv3", parametros.contextoSNMPv3);
@@ -503,10 +504,9 @@ namespace briveto.Servicos
                 if (criticar == false)
                 {
                     int contador = 0;
-                    // The file name is relative, so it is resolved against the process working
-                    // directory, not the base directory used by the constructor. If it is not
-                    // found there, counting starts again at 0 and IP0 is overwritten.
-                    if (System.IO.File.Exists("list-hosts.ini"))
+                    // The file is looked up in the base directory, where the constructor opens it,
+                    // whatever the working directory. Without the file, counting starts at 0.
+                    if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "list-hosts.ini")))
                     {
                         contador = enderecos.IniReadInt("TOTAL", "TOTALENDERECOS", 0);
                     }
@@ -543,7 +543,7 @@ namespace briveto.Servicos
         {
 
             int contador = 0;
-            if (System.IO.File.Exists("list-homologacao.ini"))
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "list-homologacao.ini")))
             {
                 contador = enderecosHomologacao.IniReadInt("TOTAL", "TOTALENDERECOS", 0);
             }

@@ -166,6 +166,7 @@ namespace briveto.Servicos
                 TimeSpan t = TimeSpan.FromMilliseconds(timeOut);
 
                 PingReply pr = p.Send(ping_ip_, (int)t.TotalMilliseconds);
+                p.Dispose();
 
                 if (pr.Status == IPStatus.Success)
                 {
@@ -218,6 +219,7 @@ namespace briveto.Servicos
                 TimeSpan t = TimeSpan.FromMilliseconds(timeOut);
 
                 PingReply pr = p.Send(ping_ip_, (int)t.TotalMilliseconds);
+                p.Dispose();
 
                 if (pr.Status == IPStatus.Success)
                 {
@@ -303,6 +305,15 @@ namespace briveto.Servicos
             try
             {
                 tcp.Connect(hostname, porta);
+                // Connect não envia nada: um datagrama de um byte vai à porta, e uma porta fechada
+                // responde com ICMP "port unreachable", que a leitura devolve como SocketException.
+                // Sem resposta em 1 s a porta conta como aberta (o agente SNMP ignora o datagrama).
+                tcp.Send(new byte[1], 1);
+                if (tcp.Client.Poll(1000000, SelectMode.SelectRead))
+                {
+                    IPEndPoint origem = null;
+                    tcp.Receive(ref origem);
+                }
                 tcp.Close();
             }
             catch (System.Net.Sockets.SocketException se)
@@ -408,18 +419,21 @@ namespace briveto.Servicos
 
                 for (int i = 0; i < container.data.Count; i++)
                 {
+                    // O valor codificado vai só para o pacote: os dados do container ficam como
+                    // estão, e montar o pacote de novo não os codifica outra vez.
+                    string valor = container.data[i].Valor.Trim();
                     if (criptografar)
                     {
-                        container.data[i].Valor = Criptografia.CriptoTo64(container.data[i].Valor.Trim());
+                        valor = Criptografia.CriptoTo64(valor);
                     }
 
                     if (i == 0)
                     {
-                        sb.Append(container.data[i].Chave.Trim() + ":" + container.data[i].Valor.Trim());
+                        sb.Append(container.data[i].Chave.Trim() + ":" + valor.Trim());
                     }
                     else
                     {
-                        sb.Append("#" + container.data[i].Chave.Trim() + ":" + container.data[i].Valor.Trim());
+                        sb.Append("#" + container.data[i].Chave.Trim() + ":" + valor.Trim());
                     }
                 }
 

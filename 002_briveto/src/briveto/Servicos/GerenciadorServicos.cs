@@ -13,6 +13,11 @@ namespace briveto.Servicos
     public class GerenciadorServicos
     {
         public int contadorTentativas = 0;
+        /// <summary>
+        /// Prazo de cada espera por um estado do serviço: um serviço que fica pendente não prende
+        /// quem pediu a parada ou o reinício (TimeoutException, tratada como as outras falhas).
+        /// </summary>
+        private static readonly TimeSpan esperaStatus = TimeSpan.FromSeconds(30);
 
         public GerenciadorServicos()
         {
@@ -53,11 +58,11 @@ namespace briveto.Servicos
                 }
 
 
-                service.WaitForStatus(ServiceControllerStatus.Stopped);
+                service.WaitForStatus(ServiceControllerStatus.Stopped, esperaStatus);
 
                 service.Start();
 
-                service.WaitForStatus(ServiceControllerStatus.Running);
+                service.WaitForStatus(ServiceControllerStatus.Running, esperaStatus);
 
             }
             catch (Exception ex)
@@ -78,7 +83,7 @@ namespace briveto.Servicos
                 }
 
 
-                service.WaitForStatus(ServiceControllerStatus.Stopped);
+                service.WaitForStatus(ServiceControllerStatus.Stopped, esperaStatus);
 
             }
             catch (Exception ex)
@@ -86,7 +91,10 @@ namespace briveto.Servicos
                 Console.WriteLine(ex.Message);
             }
         }
-        public void criarArquivoServico()
+        /// <summary>
+        /// Grava instalarServico.bat e removerServico.bat; com instalar (padrão), instala em seguida.
+        /// </summary>
+        public void criarArquivoServico(bool instalar = true)
         {
             FileIOPermission f = new FileIOPermission(FileIOPermissionAccess.AllAccess, AppDomain.CurrentDomain.BaseDirectory.ToString());
             f.AddPathList(FileIOPermissionAccess.Read | FileIOPermissionAccess.Write, AppDomain.CurrentDomain.BaseDirectory.ToString());
@@ -130,7 +138,10 @@ namespace briveto.Servicos
                     writetext.WriteLine(linha3);
                 }
 
-                instalarServico();
+                if (instalar)
+                {
+                    instalarServico();
+                }
 
             }
             catch (InvalidOperationException wartl)
@@ -164,7 +175,9 @@ namespace briveto.Servicos
                 }
                 else
                 {
-                    criarArquivoServico();
+                    // Sem o arquivo: grava os arquivos sem instalar e executa a remoção.
+                    criarArquivoServico(false);
+                    Process.Start(AppDomain.CurrentDomain.BaseDirectory.ToString() + "removerServico.bat");
                 }
 
             }
